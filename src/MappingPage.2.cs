@@ -3,6 +3,7 @@ using Xamarin.Forms.Maps;
 using Xamarin.Forms.Xaml;
 using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
+using Position = Xamarin.Forms.Maps.Position;
 
 namespace MarathonApp
 {

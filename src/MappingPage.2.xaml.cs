@@ -148,7 +148,7 @@ namespace MarathonApp
 			MessagingCenter.Unsubscribe<BackgroundTicked>(this, "TickedMessage");
 		}
 
-		async void Effect_swipeleft(MarathonApp.Messages.StartLongRunningTaskMessage mymessageObj)
+		async void Effect_swipeleft(object sender, EventArgs e)
 		{
 			// The loading dialog stays up until HideLoading at the end; if a load throws, the
 			// async void method never reaches HideLoading.
@@ -180,11 +180,11 @@ namespace MarathonApp
 		/// Each category handler stops the background task first, so runner positions do not refill
 		/// the list while points of interest are shown.
 		/// </summary>
-		async void Tap_gestureHistorycategory(MarathonApp.Messages.StopLongRunningTaskMessage myMessageOpj)
+		async void Tap_gestureHistorycategory(object sender, EventArgs e)
 		{
 
 			UserDialogs.Instance.ShowLoading("Loading..", MaskType.None);
-			myMessageOpj = new StopLongRunningTaskMessage();
+			var myMessageOpj = new StopLongRunningTaskMessage();
 			MessagingCenter.Send(myMessageOpj, "StopLongRunningTaskMessage");
 			ViewModel.Monkeys.Clear();
 			ViewModel.Monkeys.Clear();
@@ -199,10 +199,10 @@ namespace MarathonApp
 			menuEffect();
 			UserDialogs.Instance.HideLoading();
 		}
-		async void Tap_gestureMuseumcategory(MarathonApp.Messages.StopLongRunningTaskMessage myMessageOpj)
+		async void Tap_gestureMuseumcategory(object sender, EventArgs e)
 		{
 			UserDialogs.Instance.ShowLoading("Loading..", MaskType.None);
-			myMessageOpj = new StopLongRunningTaskMessage();
+			var myMessageOpj = new StopLongRunningTaskMessage();
 			MessagingCenter.Send(myMessageOpj, "StopLongRunningTaskMessage");
 			ViewModel.Monkeys.Clear();
 			ViewModel.Monkeys.Clear();
@@ -217,10 +217,10 @@ namespace MarathonApp
 			menuEffect();
 			UserDialogs.Instance.HideLoading();
 		}
-		async void Tap_gestureRecomhistoricalpathscategory(MarathonApp.Messages.StopLongRunningTaskMessage myMessageOpj)
+		async void Tap_gestureRecomhistoricalpathscategory(object sender, EventArgs e)
 		{
 			UserDialogs.Instance.ShowLoading("Loading..", MaskType.None);
-			myMessageOpj = new StopLongRunningTaskMessage();
+			var myMessageOpj = new StopLongRunningTaskMessage();
 			MessagingCenter.Send(myMessageOpj, "StopLongRunningTaskMessage");
 			ViewModel.Monkeys.Clear();
 			ViewModel.Monkeys.Clear();
@@ -235,10 +235,10 @@ namespace MarathonApp
 			menuEffect();
 			UserDialogs.Instance.HideLoading();
 		}
-		async void Tap_gestureEntertainmentcategory(MarathonApp.Messages.StopLongRunningTaskMessage myMessageOpj)
+		async void Tap_gestureEntertainmentcategory(object sender, EventArgs e)
 		{
 			UserDialogs.Instance.ShowLoading("Loading..", MaskType.None);
-			myMessageOpj = new StopLongRunningTaskMessage();
+			var myMessageOpj = new StopLongRunningTaskMessage();
 			MessagingCenter.Send(myMessageOpj, "StopLongRunningTaskMessage");
 			ViewModel.Monkeys.Clear();
 			ViewModel.Monkeys.Clear();
@@ -253,10 +253,10 @@ namespace MarathonApp
 			menuEffect();
 			UserDialogs.Instance.HideLoading();
 		}
-		async void Tap_gestureModernAthenscategory(MarathonApp.Messages.StopLongRunningTaskMessage myMessageOpj)
+		async void Tap_gestureModernAthenscategory(object sender, EventArgs e)
 		{
 			UserDialogs.Instance.ShowLoading("Loading..", MaskType.None);
-			myMessageOpj = new StopLongRunningTaskMessage();
+			var myMessageOpj = new StopLongRunningTaskMessage();
 			MessagingCenter.Send(myMessageOpj, "StopLongRunningTaskMessage");
 			ViewModel.Monkeys.Clear();
 			ViewModel.Monkeys.Clear();

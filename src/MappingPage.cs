@@ -349,7 +349,7 @@ namespace MarathonApp
 						// is redrawn.
 						foreach (var pin in ViewModel.Monkeys)
 						{
-							if (pin.id == ViewModel.LoginDbId)
+							if (pin.DbId == ViewModel.LoginDbId)
 							{
 								pin.kmh = 0;
 							}
@@ -407,15 +407,15 @@ namespace MarathonApp
 
 		private void recompathTapped(object sender, EventArgs args)
 		{
-			ViewModel.LoadRecommendation(1);
+			ViewModel.LoadRecomPathsCategory();
 
 			foreach (var x in ViewModel.Monkeys)
 			{
 				// Pins named "dummy" stay on the map. All other runner pins and the route line are
 				// removed.
-				if (x.name != "dummy")
+				if (x.Name != "dummy")
 				{
-					_map.Pins.Remove(x);
+					_map.Pins.Remove(_map.PinOf(x));
 				}
 			}
 			_map.RouteCoordinates.Clear();

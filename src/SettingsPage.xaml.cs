@@ -37,10 +37,10 @@ namespace MarathonApp
 
             selectedroute = rt;
 
-            // Set the switch before usertrack so that a Toggled event raised here matches
+            // Set usertrack before the switch so that a Toggled event raised here matches
             // usertrack and sends nothing.
-            tracksetting.On = vm.LoginTracking;
             usertrack = vm.LoginTracking;
+            tracksetting.On = vm.LoginTracking;
             usercodesetting.Text = vm.LoginUserCode;
 
             Title = "Settings";

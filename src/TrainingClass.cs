@@ -81,8 +81,8 @@ namespace MarathonApp
             myList.Add(new TrainingInfo() { time = 1, route = 2, key = "15 έως 25min", column_b = "-", column_c = "06:07", column_d = "02:26", column_e = "-", column_f = "-" });
             // This row has a set pause in column_f even though its key starts with "1X". Code that
             // reads column_f should not infer the set count from the key alone.
-            myList.Add(new TrainingInfo() { time = 1, route = 2, key = "1X3X2200m", column_b = "13:28", column_c = "06:07", column_d = "02:26", column_e = "05:00", column_f = "05:00" });
-            myList.Add(new TrainingInfo() { time = 1, route = 2, key = "1X4X1800m", column_b = "10:41", column_c = "05:56", column_d = "02:22", column_e = "04:00", column_f = "-" });
+            myList.Add(new TrainingInfo() { time = 1, route = 2, key = "1Χ3X2200m", column_b = "13:28", column_c = "06:07", column_d = "02:26", column_e = "05:00", column_f = "05:00" });
+            myList.Add(new TrainingInfo() { time = 1, route = 2, key = "1Χ4X1800m", column_b = "10:41", column_c = "05:56", column_d = "02:22", column_e = "04:00", column_f = "-" });
 
             // Some keys here differ from the route 1 keys while keeping the same times. Match rows
             // by time and route, not by key across routes.
@@ -128,8 +128,8 @@ namespace MarathonApp
             myList.Add(new TrainingInfo() { time = 1, route = 3, key = "2X8X300m", column_b = "01:20", column_c = "-", column_d = "01:46", column_e = "00:60", column_f = "05:00" });
             // Route 3 duration rows use a longer range than routes 1 and 2.
             myList.Add(new TrainingInfo() { time = 1, route = 3, key = "20 έως 30min", column_b = "-", column_c = "05:56", column_d = "02:22", column_e = "-", column_f = "-" });
-            myList.Add(new TrainingInfo() { time = 1, route = 3, key = "1X3X2200m", column_b = "13:04", column_c = "05:56", column_d = "02:22", column_e = "06:00", column_f = "-" });
-            myList.Add(new TrainingInfo() { time = 1, route = 3, key = "1X4X1800m", column_b = "10:17", column_c = "05:42", column_d = "02:17", column_e = "05:00", column_f = "-" });
+            myList.Add(new TrainingInfo() { time = 1, route = 3, key = "1Χ3X2200m", column_b = "13:04", column_c = "05:56", column_d = "02:22", column_e = "06:00", column_f = "-" });
+            myList.Add(new TrainingInfo() { time = 1, route = 3, key = "1Χ4X1800m", column_b = "10:17", column_c = "05:42", column_d = "02:17", column_e = "05:00", column_f = "-" });
 
             myList.Add(new TrainingInfo() { time = 2, route = 3, key = "1Χ6Χ500m", column_b = "02:24", column_c = "-", column_d = "01:55", column_e = "02:00", column_f = "-" });
             myList.Add(new TrainingInfo() { time = 2, route = 3, key = "1Χ5X1000m", column_b = "05:13", column_c = "05:13", column_d = "02:05", column_e = "02:30", column_f = "-" });

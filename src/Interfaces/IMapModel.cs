@@ -23,5 +23,11 @@ namespace MarathonApp.Interfaces
 
         string FriendlyName { get; set; }
 
+        string runningpoint { get; set; }
+
+        string Icon { get; set; }
+
+        double kmh { get; set; }
+
     }
 }

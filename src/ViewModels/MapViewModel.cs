@@ -26,6 +26,9 @@ namespace MarathonApp.ViewModels
         public int LoginDbId;
         public string LoginUserCode;
         public string LoginUserPhone;
+        public int LoginMinute;
+        public double LoginMiles;
+        public NavigationService Navigationservice = new NavigationService();
         private ICommand _showDetailCommand;
         /// <summary>
         /// Set only by LoadMonkeys and read by every category loader.
@@ -90,6 +93,19 @@ namespace MarathonApp.ViewModels
         /// These private auto-properties act only as backing storage; they raise nothing
         /// themselves.
         /// </summary>
+        string _tracking { get; set; }
+
+        public string Tracking
+        {
+            get { return _tracking; }
+            set
+            {
+                _tracking = value;
+                if (this.PropertyChanged != null)
+                    this.PropertyChanged(this, new PropertyChangedEventArgs("Tracking"));
+            }
+        }
+
         bool _panelVisibility { get; set; }
 
         public bool PanelVisibility

@@ -1,0 +1,27 @@
+using System;
+using System.IO;
+using System.Threading.Tasks;
+using MarathonApp.Models;
+using Newtonsoft.Json;
+
+namespace MarathonApp
+{
+    /// <summary>
+    /// Keeps the login info on the device, as a JSON file in the app's personal folder.
+    /// </summary>
+    public class NavigationService
+    {
+        public static string LoginInfoPath
+        {
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "logininfo.json"); }
+        }
+
+        public async Task SaveData(LoginInfo info)
+        {
+            using (var writer = new StreamWriter(LoginInfoPath))
+            {
+                await writer.WriteAsync(JsonConvert.SerializeObject(info));
+            }
+        }
+    }
+}
