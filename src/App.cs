@@ -1,11 +1,14 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using MarathonApp.Messages;
 
 
 namespace MarathonApp
 {
     public class App : Xamarin.Forms.Application
     {
+        TaskBackgrouding tracker;
+
         public App()
         {
             // The first page is wrapped in a navigation bar so later pages can be pushed onto it.
@@ -27,6 +30,20 @@ namespace MarathonApp
 
         protected override void OnStart()
         {
+            // The background ticker runs while a page asks for it: a Start replaces the running
+            // one and a Stop ends it at its next tick.
+            MessagingCenter.Subscribe<StartLongRunningTaskMessage>(this, "StartLongRunningTaskMessage", message =>
+            {
+                if (tracker != null)
+                    tracker.stopTask = true;
+                tracker = new TaskBackgrouding(message.dbid, message.route);
+                tracker.RunLocationTracker();
+            });
+            MessagingCenter.Subscribe<StopLongRunningTaskMessage>(this, "StopLongRunningTaskMessage", message =>
+            {
+                if (tracker != null)
+                    tracker.stopTask = true;
+            });
         }
 
         protected override void OnSleep()

@@ -70,6 +70,7 @@ namespace MarathonApp
 							// main thread.
 							Device.BeginInvokeOnMainThread(async () =>
 							{
+								await GetPositionAndAddress(selectedroute, selectedcategory, ViewModel.LoginDbId);
 								// Routes 1 and 2 use the same checkpoint labels ("1. km." to "4.
 								// km.") but show different distance icons. Route 3 labels are the
 								// real kilometre marks. Any label not listed leaves the runner's

@@ -118,9 +118,10 @@ namespace PhoneHost
             return ((IElementController)element).LogicalChildren;
         }
 
-        static bool Shows(VisualElement view) => view.IsVisible && view.Opacity > 0;
-
-        /// <summary>The views of the page on top that a person can see, in order.</summary>
+        /// <summary>
+        /// The views of the page on top that are visible, in order; a faded one (opacity 0)
+        /// still takes taps, as on a phone.
+        /// </summary>
         public IEnumerable<Element> Visible()
         {
             return Visible(Top);
@@ -128,12 +129,20 @@ namespace PhoneHost
 
         static IEnumerable<Element> Visible(Element element)
         {
-            if (element is VisualElement visual && !Shows(visual))
+            if (element is VisualElement visual && !visual.IsVisible)
                 yield break;
             yield return element;
             foreach (var child in Children(element))
                 foreach (var seen in Visible(child))
                     yield return seen;
+        }
+
+        static bool Faded(Element element)
+        {
+            for (; element != null; element = element.Parent)
+                if (element is VisualElement visual && visual.Opacity == 0)
+                    return true;
+            return false;
         }
 
         Element Find(string textOrName)
@@ -269,6 +278,9 @@ namespace PhoneHost
                 lines.Add("toolbar: " + item.Text);
             foreach (var element in Visible())
             {
+                bool tappable = element is View tap && tap.GestureRecognizers.Count > 0 && element.StyleId != null;
+                if (Faded(element) && !tappable)
+                    continue;
                 string name = element.StyleId == null ? "" : " " + element.StyleId;
                 switch (element)
                 {
@@ -296,7 +308,7 @@ namespace PhoneHost
                     case Button button:
                         lines.Add("button" + name + ": " + button.Text);
                         break;
-                    case View view when view.GestureRecognizers.Count > 0 && name != "":
+                    case View _ when tappable:
                         lines.Add("tappable" + name);
                         break;
                     case Map map:

@@ -200,6 +200,16 @@ namespace PhoneHost
         }
     }
 
+    /// <summary>A phone screen of 360 x 640, one pixel a unit.</summary>
+    class HeadlessDeviceInfo : DeviceInfo
+    {
+        public override Size PixelScreenSize => new Size(Phone.ScreenWidth, Phone.ScreenHeight);
+
+        public override Size ScaledScreenSize => PixelScreenSize;
+
+        public override double ScalingFactor => 1;
+    }
+
     class HeadlessResources : ISystemResourcesProvider
     {
         public IResourceDictionary GetSystemResources() => new ResourceDictionary();
@@ -218,6 +228,7 @@ namespace PhoneHost
             Device.PlatformServices = new HeadlessPlatformServices(loop);
             Ticker.SetDefault(null);
             Device.SetIdiom(TargetIdiom.Phone);
+            Device.Info = new HeadlessDeviceInfo();
             if (!registered)
                 DependencyService.Register<ISystemResourcesProvider, HeadlessResources>();
             registered = true;

@@ -22,8 +22,9 @@ namespace MarathonApp.Tests
         void OpenRunnerStart(int route)
         {
             Open(new BeforeStartPage(new MapViewModel { LoginDbId = -1 }, route));
-            Assert.False(phone.Tap("Nutrition"));
+            Assert.Equal(0, View<StackLayout>("firstcategoryMode2").Opacity);
             Assert.True(phone.Tap("Before the start"));
+            Assert.Equal(1, View<StackLayout>("firstcategoryMode2").Opacity);
         }
 
         [Fact]
@@ -102,6 +103,14 @@ namespace MarathonApp.Tests
             Assert.Equal((37.9682556, 23.7411146), (last.Latitude, last.Longitude));
             var start = map.Pins.Single(p => p.Label == "Start");
             Assert.Equal((startLatitude, startLongitude), (start.Position.Latitude, start.Position.Longitude));
+        }
+
+        [Fact]
+        public void DistanceInMetresIsTheDistanceOnTheEarth()
+        {
+            Assert.Equal(0, Helpers.DistanceCalculator.DistanceInMetres(37.97, 23.73, 37.97, 23.73));
+            Assert.Equal(111190, Helpers.DistanceCalculator.DistanceInMetres(37, 23.73, 38, 23.73), 0);
+            Assert.Equal(0, Helpers.DistanceCalculator.DistanceInMetres(37.9729727, 23.7348496, 37.97297270000001, 23.7348496), 3);
         }
 
         [Fact]
