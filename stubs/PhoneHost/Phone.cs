@@ -271,7 +271,7 @@ namespace PhoneHost
         /// <summary>What the page on top shows, a line a view.</summary>
         public string Describe()
         {
-            var lines = new List<string> { "== " + Top.Title + " ==" };
+            var lines = new List<string> { "== " + (string.IsNullOrEmpty(Top.Title) ? Top.GetType().Name : Top.Title) + " ==" };
             if (UserDialogs.Instance.LoadingTitle != null)
                 lines.Add("[loading] " + UserDialogs.Instance.LoadingTitle);
             foreach (var item in Top.ToolbarItems)

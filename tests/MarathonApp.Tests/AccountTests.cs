@@ -41,14 +41,18 @@ namespace MarathonApp.Tests
 
     public class AccountTests : ServiceTest
     {
-        void Register(string email, string phoneNumber, string password, string repeat)
+        /// <summary>Fills the fields that Register and Forgot password share, then taps the button.</summary>
+        void Fill(string button, string email, string phoneNumber, string password, string repeat)
         {
             phone.Enter("emailentry", email);
             phone.Enter("phoneentry", phoneNumber);
             phone.Enter("passentry", password);
             phone.Enter("pass2entry", repeat);
-            phone.Tap("Register");
+            phone.Tap(button);
         }
+
+        void Register(string email, string phoneNumber, string password, string repeat) =>
+            Fill("Register", email, phoneNumber, password, repeat);
 
         [Fact]
         public void ARunnerRegistersSharesTheCodeAndCannotRegisterTheEmailAgain()
@@ -120,14 +124,8 @@ namespace MarathonApp.Tests
             phone.Tap("Runner");
             phone.Tap("Forgot password");
             Top<ForgotPassPage>();
-            void Forgot(string email, string phoneNumber, string password, string repeat)
-            {
-                phone.Enter("emailentry", email);
-                phone.Enter("phoneentry", phoneNumber);
-                phone.Enter("passentry", password);
-                phone.Enter("pass2entry", repeat);
-                phone.Tap("Change password");
-            }
+            void Forgot(string email, string phoneNumber, string password, string repeat) =>
+                Fill("Change password", email, phoneNumber, password, repeat);
             Forgot(runner.email, "", "new", "new");
             Forgot(runner.email, runner.phone, "new", "other");
             Forgot("bad email", runner.phone, "new", "new");
