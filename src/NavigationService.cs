@@ -7,13 +7,13 @@ using Newtonsoft.Json;
 namespace MarathonApp
 {
     /// <summary>
-    /// Keeps the login info on the device, as a JSON file in the app's personal folder.
+    /// Keeps the login info on the device, as a JSON file in the app's own data folder.
     /// </summary>
     public class NavigationService
     {
         public static string LoginInfoPath
         {
-            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "logininfo.json"); }
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "logininfo.json"); }
         }
 
         public async Task SaveData(LoginInfo info)

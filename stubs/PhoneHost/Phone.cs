@@ -2,7 +2,6 @@
 // shows the page on top as a platform would (appearing, disappearing, layout on a phone-sized
 // screen, alerts), prints what that page shows, and passes taps, typing and GPS fixes to the app.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
