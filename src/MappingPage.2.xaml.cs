@@ -134,6 +134,7 @@ namespace MarathonApp
 			// with the up arrow.
 			SetupInfoGrid();
 			DependencyService.Get<INetworkConnection>().CheckNetworkConnection();
+			MessagingCenter.Subscribe<BackgroundTicked>(this, "TickedMessage", tickHandler);
 
 		}
 		/// <summary>

@@ -23,6 +23,7 @@ namespace MarathonApp
 		public MapViewModel ViewModel;
 		private int selectedroute;
 		private int selectedcategory;
+		private Action<BackgroundTicked> tickHandler;
 
 		public MappingPage(MapViewModel VModel, int usercat, int sr)
 		{
@@ -61,7 +62,7 @@ namespace MarathonApp
 			// is set up, so the ticker needs these values before any tick arrives.
 			MessagingCenter.Send<StartLongRunningTaskMessage>(tickmessage, "StartLongRunningTaskMessage");
 
-			MessagingCenter.Subscribe<BackgroundTicked>(this, "TickedMessage",
+			tickHandler =
 					(BackgroundTicked =>
 					{
 						try
@@ -185,7 +186,7 @@ namespace MarathonApp
 						catch (Exception)
 						{
 						}
-					}));
+					});
 
 
 
@@ -356,6 +357,7 @@ namespace MarathonApp
 							}
 						}
 
+						_map.RouteCoordinates.Clear();
 						MarathonRoot42();
 						Icon = "42icon.png";
 					}

@@ -93,6 +93,34 @@ namespace MarathonApp.Tests
         }
 
         [Fact]
+        public void AfterFavouritesAreClosedTheNextTickSendsTheNewPosition()
+        {
+            var me = NewRunner();
+            CrossGeolocator.Current.SetPosition(new Position(37.9712, 23.7390));
+            OpenRunnerMap(me.email, 0);
+            phone.Tap("AddRunnerBoxView");
+            Top<AddPage>();
+            phone.Back();
+            CrossGeolocator.Current.SetPosition(new Position(37.9700, 23.7401));
+            phone.Wait(30);
+            Assert.Equal((37.9700, 23.7401), Stored(Service, me.id, 1));
+            Assert.Equal((37.9700, 23.7401), At(Pins("My Location").Single()));
+        }
+
+        [Fact]
+        public void TurningTrackingOffOnTheMarathonMapKeepsOneCourse()
+        {
+            var me = NewRunner();
+            OpenRunnerMap(me.email, 2);
+            var line = phone.Visible().OfType<CustomMap>().Single().RouteCoordinates;
+            var course = line.ToArray();
+            phone.Menu("Menu");
+            phone.Tap("Tracking");
+            Assert.Equal("Tracking: Inactive", Top<MappingPage>().ViewModel.Tracking);
+            Assert.Equal(course, line);
+        }
+
+        [Fact]
         public void TrackingTurnsOffAndOnThroughTheGeolocatorAndIsSaved()
         {
             var me = NewRunner();
