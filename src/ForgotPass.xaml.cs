@@ -60,7 +60,7 @@ namespace MarathonApp
 
         bool ValidateMailSyntax(string email)
         {
-            Regex objRegEx = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            Regex objRegEx = new Regex(@"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
             Match objMatch = objRegEx.Match(email);
             if (objMatch.Success)
             {

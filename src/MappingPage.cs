@@ -364,7 +364,7 @@ namespace MarathonApp
 				}
 				catch (Exception e)
 				{
-					ViewModel.LoginTracking = !ViewModel.LoginTracking;
+					ViewModel.LoginTracking = false;
 					ViewModel.Tracking = "Tracking: Inactive";
 				}
 			}
@@ -401,6 +401,9 @@ namespace MarathonApp
 				}
 				catch (Exception e)
 				{
+					// No fix: tracking stays off, so listening and the handler are undone.
+					CrossGeolocator.Current.PositionChanged -= GetCurrentPosition;
+					await CrossGeolocator.Current.StopListeningAsync();
 				}
 			}
 		}

@@ -62,7 +62,7 @@ namespace MarathonApp
         bool ValidateMailSyntax(string email)
         {
             // Regular expression used to validate e-mail addresses.
-            Match emailMatch = Regex.Match(email, @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,3})+)$");
+            Match emailMatch = Regex.Match(email, @"^([\w\.\-]+)@([\w\-]+)((\.(\w){2,})+)$");
             if (emailMatch.Success) {
                 return true;
             } 

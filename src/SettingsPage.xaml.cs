@@ -59,20 +59,23 @@ namespace MarathonApp
 
         /// <summary>
         /// Runs on every toggle. The server call happens only when the switch differs from
-        /// usertrack. The view model and usertrack are updated before the call, so a failed call
-        /// still leaves them at the new value.
+        /// usertrack. The view model and usertrack take the new value only when the call succeeds,
+        /// so a failed call leaves them at the value the server still has.
         /// </summary>
         void TrackChange(object sender, EventArgs e)
         {
             if (tracksetting.On != usertrack)
             {
-                ViewModel.LoginTracking = tracksetting.On;
-                usertrack = tracksetting.On;
                 string res = DependencyService.Get<IMappServiceMethods>().UpdateTrackingSettings(id, tracksetting.On, DependencyService.Get<IMappServiceMethods>().GetToken());
                 // An error is detected only by the reply containing "ERR".
                 if (res.Contains("ERR"))
                 {
                     DisplayAlert("Oops", "A problem has occurred. Check your connection and try to re-open the app.", "Ok");
+                }
+                else
+                {
+                    ViewModel.LoginTracking = tracksetting.On;
+                    usertrack = tracksetting.On;
                 }
             }
 

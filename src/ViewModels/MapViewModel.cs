@@ -273,7 +273,7 @@ namespace MarathonApp.ViewModels
 
             // Pin order in Monkeys is fixed: own location first, then followed runners, then Start
             // and Finish, then every remaining fetched runner.
-            foreach (Monkey runner in monkey)
+            foreach (Monkey runner in monkey.Distinct())
             {
 
                 foreach (var loverunner in MyRunners)
@@ -772,7 +772,7 @@ namespace MarathonApp.ViewModels
             this.Monkeys.Add(new Monkey
                 {
                     Name = "The Starting Point of Athens Classic Marathon",
-                    Location = new MarathonApp.Models.Location { Latitude = 37.973667, Longitude = 23.960895 },
+                    Location = new MarathonApp.Models.Location { Latitude = 38.151249, Longitude = 23.960895 },
                     Details = "The aim of the project of forming the area of the Home Classic Marathon, which covers an area of \u200B\u200B58 acres, is to symbolically and functionally highlight the starting point of the Classic Marathon. The purpose is to point out the uniqueness of this predominantly Greek sport, to create the infrastructure for international events, and to form a single set of sports facilities that will be able to serve the needs for athleticism of the residents of Marathon and the surrounding are. ",
                     ImageUrl = string.Empty,
                     IconId = 7,

@@ -134,6 +134,13 @@ namespace MarathonApp.Tests
             var saved = JsonConvert.DeserializeObject<LoginInfo>(File.ReadAllText(NavigationService.LoginInfoPath));
             Assert.Equal((me.id, false), (saved.ID, saved.tracking));
 
+            // With no fix, turning tracking on fails and leaves the geolocator as it was.
+            CrossGeolocator.Current.SetPosition(null);
+            phone.Tap("Tracking: Inactive");
+            Assert.Equal("Tracking: Inactive", page.ViewModel.Tracking);
+            Assert.False(CrossGeolocator.Current.IsListening);
+
+            CrossGeolocator.Current.SetPosition(new Position(37.9740, 23.7350));
             phone.Tap("Tracking: Inactive");
             Assert.Equal("Tracking: Active", page.ViewModel.Tracking);
             Assert.True(page.ViewModel.LoginTracking);

@@ -122,6 +122,17 @@ namespace MarathonApp.Tests
         }
 
         [Fact]
+        public void ModernAthensPlacesTheMarathonStartingPointAtTheMarathonStart()
+        {
+            var map = OpenSpectatorMap(2);
+            phone.Menu("Menu");
+            phone.Tap("Modern Athens");
+            var start = map.Pins.Single(p => p.Label == "Start").Position;
+            var place = map.Pins.Single(p => p.Label == "The Starting Point of Athens Classic Marathon").Position;
+            Assert.InRange(Helpers.DistanceCalculator.DistanceInMetres(start.Latitude, start.Longitude, place.Latitude, place.Longitude), 0, 500);
+        }
+
+        [Fact]
         public void TappingACategoryPinShowsItsNameAndDetailsInThePanelThatExpands()
         {
             var map = OpenSpectatorMap(1);

@@ -18,7 +18,8 @@ namespace MarathonApp.Tests
 
         protected IMappServiceMethods Service => DependencyService.Get<IMappServiceMethods>();
 
-        protected static string NewEmail() => "runner" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@mail.gr";
+        /// <summary>A new address whose domain has a subdomain and a long top-level domain.</summary>
+        protected static string NewEmail() => "runner" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@mail.athens.info";
 
         protected static string NewPhone() => random.Next(1000000, 10000000).ToString();
 
