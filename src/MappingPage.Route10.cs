@@ -17,7 +17,7 @@ namespace MarathonApp
         /// first point. Calling it twice adds the whole route a second time. _map must already
         /// exist when this runs, because every line dereferences it.
         /// </summary>
-        private void MarathonRoot10() { 
+        private void MarathonRoute10() { 
             //START OF PATH 
             _map.RouteCoordinates.Add(new Position(37.9729727, 23.7348496));
             // Coordinates are decimal degrees, latitude first, and each one becomes a

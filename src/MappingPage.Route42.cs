@@ -1,4 +1,3 @@
-using Plugin.Geolocator.Abstractions;
 using Xamarin.Forms;
 using Xamarin.Forms.Maps;
 using Position = Xamarin.Forms.Maps.Position;
@@ -12,7 +11,7 @@ namespace MarathonApp
         /// Start pin in Marathon to the Finish in the Panathenaic Stadium. Like the other route
         /// methods it only appends.
         /// </summary>
-        private void MarathonRoot42()
+        private void MarathonRoute42()
         {
             // Start in Marathon, then south along Marathonos Avenue.
             _map.RouteCoordinates.Add(new Position(38.151248926580074, 23.96199569106102));
@@ -149,14 +148,6 @@ namespace MarathonApp
             _map.RouteCoordinates.Add(new Position(37.9697, 23.7412));
             _map.RouteCoordinates.Add(new Position(37.9690, 23.7411));
             _map.RouteCoordinates.Add(new Position(37.9682556, 23.7411146));
-        }
-
-        /// <summary>
-        /// Keeps currentPos at the position the geolocator last reported while listening.
-        /// </summary>
-        private void GetCurrentPosition(object sender, PositionEventArgs e)
-        {
-            currentPos = new Position(e.Position.Latitude, e.Position.Longitude);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace MarathonApp
         /// and never clears it, so calling it twice draws the stretch twice, and calling it out of
         /// turn with the other route methods joins points from distant stretches with a stray line.
         /// </summary>
-        private void MarathonRoot5()
+        private void MarathonRoute5()
         {
             // Positions take latitude first, then longitude, in decimal degrees. Swapping the two
             // arguments moves a point to a different part of the world rather than raising an

@@ -210,15 +210,15 @@ namespace MarathonApp
 			//Pålags és távok kirajzolása
 			if (selectedroute == 1)
 			{
-				MarathonRoot5();
+				MarathonRoute5();
 			}
 			else if (selectedroute == 2)
 			{
-				MarathonRoot10();
+				MarathonRoute10();
 			}
 			else
 			{
-				MarathonRoot42();
+				MarathonRoute42();
 			}
 
 			// This must be attached before LoadMonkeys so the runners it loads produce pins
@@ -358,7 +358,7 @@ namespace MarathonApp
 						}
 
 						_map.RouteCoordinates.Clear();
-						MarathonRoot42();
+						MarathonRoute42();
 						Icon = "42icon.png";
 					}
 				}
@@ -406,6 +406,14 @@ namespace MarathonApp
 					await CrossGeolocator.Current.StopListeningAsync();
 				}
 			}
+		}
+
+		/// <summary>
+		/// Keeps currentPos at the position the geolocator last reported while listening.
+		/// </summary>
+		private void GetCurrentPosition(object sender, PositionEventArgs e)
+		{
+			currentPos = new Position(e.Position.Latitude, e.Position.Longitude);
 		}
 
 
