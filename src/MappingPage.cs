@@ -194,8 +194,8 @@ namespace MarathonApp
 			// both with a 0.3 mile radius.
 			if (selectedroute == 3)
 			{
-				MapSpan kmNY = MapSpan.FromCenterAndRadius(Location.km42Position, Distance.FromMiles(0.3));
-				_map = new ExtendedMap(kmNY);
+				MapSpan km42Span = MapSpan.FromCenterAndRadius(Location.km42Position, Distance.FromMiles(0.3));
+				_map = new ExtendedMap(km42Span);
 			}
 			else
 			{
@@ -207,7 +207,7 @@ namespace MarathonApp
 			// The route line is cleared so only the selected route gets drawn.
 			_map.RouteCoordinates.Clear();
 
-			//Pålags és távok kirajzolása
+			//Drawing the routes and distances
 			if (selectedroute == 1)
 			{
 				MarathonRoute5();

@@ -75,12 +75,12 @@ namespace MarathonApp
         }
 
         private void telephoneChanged(object sender, EventArgs e){
-            string ss = phoneentry.Text;
+            string tel = phoneentry.Text;
             // Only one trailing character is removed per call, so the 7-character cap holds only
             // if each change made here raises this handler again.
-            if (ss.Length > 7) {
-                ss = ss.Remove (ss.Length - 1);
-                phoneentry.Text = ss;
+            if (tel.Length > 7) {
+                tel = tel.Remove (tel.Length - 1);
+                phoneentry.Text = tel;
             }
         }
     }

@@ -46,7 +46,7 @@ namespace MarathonApp.ViewModels
         /// assigning null to MyRunners would make it throw.
         /// </summary>
         ObservableCollection<IMapModel> _monkeys = new ObservableCollection<IMapModel>();
-        ObservableCollection<IMyRunner> _myrruners = new ObservableCollection<IMyRunner>();
+        ObservableCollection<IMyRunner> _myrunners = new ObservableCollection<IMyRunner>();
 
         /// <summary>
         /// Replacing the collection raises PropertyChanged so bindings pick up the new instance.
@@ -67,10 +67,10 @@ namespace MarathonApp.ViewModels
 
         public ObservableCollection<IMyRunner> MyRunners
         {
-            get { return _myrruners; }
+            get { return _myrunners; }
             set
             {
-                _myrruners = value;
+                _myrunners = value;
                 if (PropertyChanged != null)
                     PropertyChanged(this, new PropertyChangedEventArgs("MyRunners"));
             }
