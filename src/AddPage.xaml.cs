@@ -123,8 +123,7 @@ namespace MarathonApp
 		{
 			// Asks for the long-running task to start again for this user and route once the list
 			// may have changed.
-			var messageData = new StartLongRunningTaskMessage() { dbid = vm.LoginDbId, route = selectedroute};
-			MessagingCenter.Send(messageData, "StartLongRunningTaskMessage");
+			MessagingCenter.Send(new StartLongRunningTaskMessage() { dbid = vm.LoginDbId, route = selectedroute}, "StartLongRunningTaskMessage");
 		}
 
 

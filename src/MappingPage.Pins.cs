@@ -90,8 +90,7 @@ namespace MarathonApp
 						// stopped and then started again with the same DbId and the selected
 						// route, so tracking can carry on; this restart uses selectedroute, not
 						// the route argument.
-						var stopLongRunningTaskMessage = new StopLongRunningTaskMessage();
-						MessagingCenter.Send(stopLongRunningTaskMessage, "StopLongRunningTaskMessage");
+						MessagingCenter.Send(new StopLongRunningTaskMessage(), "StopLongRunningTaskMessage");
 						var startLongRunningTaskMessage = new StartLongRunningTaskMessage()
 						{
 							dbid = ViewModel.LoginDbId,
@@ -144,8 +143,7 @@ namespace MarathonApp
 		{
 			// Leaving the page stops the background position task and drops the tick subscription,
 			// so no updates arrive while the page is hidden.
-			var stopLongRunningTaskMessage = new StopLongRunningTaskMessage();
-			MessagingCenter.Send(stopLongRunningTaskMessage, "StopLongRunningTaskMessage");
+			MessagingCenter.Send(new StopLongRunningTaskMessage(), "StopLongRunningTaskMessage");
 			MessagingCenter.Unsubscribe<BackgroundTicked>(this, "TickedMessage");
 		}
 
@@ -167,10 +165,7 @@ namespace MarathonApp
 			// The runners are reloaded before the background task restarts, so the first tick
 			// finds the route's runners already in the list.
 			await ViewModel.LoadMonkeys(selectedroute);
-			MarathonApp.Messages.StartLongRunningTaskMessage mymessageObj1 = new StartLongRunningTaskMessage();
-			mymessageObj1.dbid = ViewModel.LoginDbId;
-			mymessageObj1.route = selectedroute;
-			MessagingCenter.Send(mymessageObj1, "StartLongRunningTaskMessage");
+			MessagingCenter.Send(new StartLongRunningTaskMessage { dbid = ViewModel.LoginDbId, route = selectedroute }, "StartLongRunningTaskMessage");
 			SetupInfoGrid();
 			menuEffect();
 			UserDialogs.Instance.HideLoading();
@@ -185,8 +180,7 @@ namespace MarathonApp
 		{
 
 			UserDialogs.Instance.ShowLoading("Loading..", MaskType.None);
-			var myMessageOpj = new StopLongRunningTaskMessage();
-			MessagingCenter.Send(myMessageOpj, "StopLongRunningTaskMessage");
+			MessagingCenter.Send(new StopLongRunningTaskMessage(), "StopLongRunningTaskMessage");
 			ViewModel.Monkeys.Clear();
 			ViewModel.Monkeys.Clear();
 			addrunnerlabel.Text = "Archaeology and history";
@@ -203,8 +197,7 @@ namespace MarathonApp
 		async void Tap_gestureMuseumcategory(object sender, EventArgs e)
 		{
 			UserDialogs.Instance.ShowLoading("Loading..", MaskType.None);
-			var myMessageOpj = new StopLongRunningTaskMessage();
-			MessagingCenter.Send(myMessageOpj, "StopLongRunningTaskMessage");
+			MessagingCenter.Send(new StopLongRunningTaskMessage(), "StopLongRunningTaskMessage");
 			ViewModel.Monkeys.Clear();
 			ViewModel.Monkeys.Clear();
 			addrunnerlabel.Text = "Museums";
@@ -221,8 +214,7 @@ namespace MarathonApp
 		async void Tap_gestureRecomhistoricalpathscategory(object sender, EventArgs e)
 		{
 			UserDialogs.Instance.ShowLoading("Loading..", MaskType.None);
-			var myMessageOpj = new StopLongRunningTaskMessage();
-			MessagingCenter.Send(myMessageOpj, "StopLongRunningTaskMessage");
+			MessagingCenter.Send(new StopLongRunningTaskMessage(), "StopLongRunningTaskMessage");
 			ViewModel.Monkeys.Clear();
 			ViewModel.Monkeys.Clear();
 			addrunnerlabel.Text = "Suggested routes";
@@ -239,8 +231,7 @@ namespace MarathonApp
 		async void Tap_gestureEntertainmentcategory(object sender, EventArgs e)
 		{
 			UserDialogs.Instance.ShowLoading("Loading..", MaskType.None);
-			var myMessageOpj = new StopLongRunningTaskMessage();
-			MessagingCenter.Send(myMessageOpj, "StopLongRunningTaskMessage");
+			MessagingCenter.Send(new StopLongRunningTaskMessage(), "StopLongRunningTaskMessage");
 			ViewModel.Monkeys.Clear();
 			ViewModel.Monkeys.Clear();
 			addrunnerlabel.Text = "Entertainment";
@@ -257,8 +248,7 @@ namespace MarathonApp
 		async void Tap_gestureModernAthenscategory(object sender, EventArgs e)
 		{
 			UserDialogs.Instance.ShowLoading("Loading..", MaskType.None);
-			var myMessageOpj = new StopLongRunningTaskMessage();
-			MessagingCenter.Send(myMessageOpj, "StopLongRunningTaskMessage");
+			MessagingCenter.Send(new StopLongRunningTaskMessage(), "StopLongRunningTaskMessage");
 			ViewModel.Monkeys.Clear();
 			ViewModel.Monkeys.Clear();
 			addrunnerlabel.Text = "Modern Athens";

@@ -294,8 +294,7 @@ namespace MarathonApp
 		{
 			// Stops the background ticker before leaving this page so ticks are not processed
 			// while another page is shown.
-			StopLongRunningTaskMessage tickmessage = new StopLongRunningTaskMessage();
-			MessagingCenter.Send<StopLongRunningTaskMessage>(tickmessage, "StopLongRunningTaskMessage");
+			MessagingCenter.Send(new StopLongRunningTaskMessage(), "StopLongRunningTaskMessage");
 			AddRunnerBoxView.Opacity = 0.2;
 			Navigation.PushAsync(new AddPage(ViewModel, selectedroute));
 			AddRunnerBoxView.Opacity = 0;
@@ -437,14 +436,12 @@ namespace MarathonApp
 
 		private void donatorsTapped(object sender, EventArgs args)
 		{
-			StopLongRunningTaskMessage tickmessage = new StopLongRunningTaskMessage();
-			MessagingCenter.Send<StopLongRunningTaskMessage>(tickmessage, "StopLongRunningTaskMessage");
+			MessagingCenter.Send(new StopLongRunningTaskMessage(), "StopLongRunningTaskMessage");
 			Navigation.PushAsync(new DonatorsPage(ViewModel, selectedroute), true);
 		}
 		private void settingsTapped(object sender, EventArgs args)
 		{
-			StopLongRunningTaskMessage tickmessage = new StopLongRunningTaskMessage();
-			MessagingCenter.Send<StopLongRunningTaskMessage>(tickmessage, "StopLongRunningTaskMessage");
+			MessagingCenter.Send(new StopLongRunningTaskMessage(), "StopLongRunningTaskMessage");
 			Navigation.PushAsync(new SettingsPage(ViewModel, selectedroute), true);
 		}
 	}

@@ -51,8 +51,7 @@ namespace MarathonApp
         void ShareBtn(object sender, EventArgs e)
         {
 
-            ISocialShare simpletext = DependencyService.Get<ISocialShare>();
-            simpletext.Share(usercodesetting.Text);
+            DependencyService.Get<ISocialShare>().Share(usercodesetting.Text);
 
         }
 
@@ -90,8 +89,7 @@ namespace MarathonApp
         /// </summary>
         protected override void OnDisappearing()
         {
-            StartLongRunningTaskMessage tickedMessage = new StartLongRunningTaskMessage { dbid = ViewModel.LoginDbId, route = selectedroute };
-            Xamarin.Forms.MessagingCenter.Send<StartLongRunningTaskMessage>(tickedMessage, "StartLongRunningTaskMessage");
+            MessagingCenter.Send(new StartLongRunningTaskMessage { dbid = ViewModel.LoginDbId, route = selectedroute }, "StartLongRunningTaskMessage");
 
         }
     }
