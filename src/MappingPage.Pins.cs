@@ -33,9 +33,7 @@ namespace MarathonApp
 			// sent to the service.
 			var position = await locator.GetPositionAsync(10000);
 			currentPos = new Xamarin.Forms.Maps.Position(position.Latitude, position.Longitude);
-			// The login id is converted with Convert.ToInt32, so a value outside the Int32 range
-			// throws before anything is sent.
-			Xamarin.Forms.DependencyService.Get<IMappServiceMethods>().SetUserData(Convert.ToInt32(ViewModel.LoginDbId), currentPos.Longitude, currentPos.Latitude, selectedroute, DependencyService.Get<IMappServiceMethods>().GetToken());
+			Xamarin.Forms.DependencyService.Get<IMappServiceMethods>().SetUserData(ViewModel.LoginDbId, currentPos.Longitude, currentPos.Latitude, selectedroute, DependencyService.Get<IMappServiceMethods>().GetToken());
 		}
 
 		/// <summary>

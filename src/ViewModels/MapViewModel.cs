@@ -213,9 +213,8 @@ namespace MarathonApp.ViewModels
             // has run, route is 0, and they use the non-3 start.
             route = selectedroute;
 
-            // The first argument is always 1 here. LoginDbId is already an int, so the
-            // Convert.ToInt32 call leaves it unchanged.
-            ObservableCollection<Monkey> monkeys = DependencyService.Get<IMappServiceMethods>().GetRunnersList(1, selectedroute, DependencyService.Get<IMappServiceMethods>().GetToken(), Convert.ToInt32(LoginDbId));
+            // The first argument is always 1 here.
+            ObservableCollection<Monkey> monkeys = DependencyService.Get<IMappServiceMethods>().GetRunnersList(1, selectedroute, DependencyService.Get<IMappServiceMethods>().GetToken(), LoginDbId);
 
 
 
