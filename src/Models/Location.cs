@@ -5,7 +5,7 @@ namespace MarathonApp.Models
     public class Location : ILocation
     {
         /// <summary>
-        /// The marathon finish, in the Panathenaic Stadium.
+        /// The finish of every route, in the Panathenaic Stadium.
         /// </summary>
         public static readonly Xamarin.Forms.Maps.Position km42Position = new Xamarin.Forms.Maps.Position(37.9682556, 23.7411146);
 

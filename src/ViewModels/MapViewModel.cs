@@ -293,12 +293,12 @@ namespace MarathonApp.ViewModels
             if (route == 3)
             {
                 this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = 38.151248926580074, Longitude = 23.96199569106102 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
-                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = 37.9682556, Longitude = 23.7411146 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0 , Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = Location.km42Position.Latitude, Longitude = Location.km42Position.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0 , Phone = string.Empty });
             }
             else
             {
-                this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = 37.9729727, Longitude = 23.7348496 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
-                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = 37.9682556, Longitude = 23.7411146 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = Location.DefaultPosition.Latitude, Longitude = Location.DefaultPosition.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = Location.km42Position.Latitude, Longitude = Location.km42Position.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
             }
 
 
@@ -326,12 +326,12 @@ namespace MarathonApp.ViewModels
             if (route == 3)
             {
                 this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = 38.151248926580074, Longitude = 23.96199569106102 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
-                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = 37.9682556, Longitude = 23.7411146 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = Location.km42Position.Latitude, Longitude = Location.km42Position.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
             }
             else
             {
-                this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = 37.9729727, Longitude = 23.7348496 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
-                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = 37.9682556, Longitude = 23.7411146 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = Location.DefaultPosition.Latitude, Longitude = Location.DefaultPosition.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = Location.km42Position.Latitude, Longitude = Location.km42Position.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
             }
 
 
@@ -450,12 +450,12 @@ namespace MarathonApp.ViewModels
             if (route == 3)
             {
                 this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = 38.151248926580074, Longitude = 23.96199569106102 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
-                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = 37.9682556, Longitude = 23.7411146 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = Location.km42Position.Latitude, Longitude = Location.km42Position.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
             }
             else
             {
-                this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = 37.9729727, Longitude = 23.7348496 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
-                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = 37.9682556, Longitude = 23.7411146 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = Location.DefaultPosition.Latitude, Longitude = Location.DefaultPosition.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = Location.km42Position.Latitude, Longitude = Location.km42Position.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
             }
 
 
@@ -514,12 +514,12 @@ namespace MarathonApp.ViewModels
             if (route == 3)
             {
                 this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = 38.151248926580074, Longitude = 23.96199569106102 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
-                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = 37.9682556, Longitude = 23.7411146 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = Location.km42Position.Latitude, Longitude = Location.km42Position.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
             }
             else
             {
-                this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = 37.9729727, Longitude = 23.7348496 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
-                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = 37.9682556, Longitude = 23.7411146 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = Location.DefaultPosition.Latitude, Longitude = Location.DefaultPosition.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = Location.km42Position.Latitude, Longitude = Location.km42Position.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
             }
 
 
@@ -801,12 +801,12 @@ namespace MarathonApp.ViewModels
             if (route == 3)
             {
                 this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = 38.151248926580074, Longitude = 23.96199569106102 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
-                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = 37.9682556, Longitude = 23.7411146 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = Location.km42Position.Latitude, Longitude = Location.km42Position.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
             }
             else
             {
-                this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = 37.9729727, Longitude = 23.7348496 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
-                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = 37.9682556, Longitude = 23.7411146 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = Location.DefaultPosition.Latitude, Longitude = Location.DefaultPosition.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = Location.km42Position.Latitude, Longitude = Location.km42Position.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
             }
 
             this.Monkeys.Add(new Monkey
@@ -976,12 +976,12 @@ namespace MarathonApp.ViewModels
             if (route == 3)
             {
                 this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = 38.151248926580074, Longitude = 23.96199569106102 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
-                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = 37.9682556, Longitude = 23.7411146 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = Location.km42Position.Latitude, Longitude = Location.km42Position.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
             }
             else
             {
-                this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = 37.9729727, Longitude = 23.7348496 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
-                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = 37.9682556, Longitude = 23.7411146 }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Start", Location = new Location { Latitude = Location.DefaultPosition.Latitude, Longitude = Location.DefaultPosition.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 0, PinId = 0, Phone = string.Empty });
+                this.Monkeys.Add(new Monkey { Name = "Finish", Location = new Location { Latitude = Location.km42Position.Latitude, Longitude = Location.km42Position.Longitude }, Details = string.Empty, ImageUrl = string.Empty, IconId = 1, PinId = 0, Phone = string.Empty });
             }
 
             // Entries in this category use IconId 4 and PinId 2, unlike the PinId 1 of the other
