@@ -63,7 +63,7 @@ namespace MarathonApp
 			MessagingCenter.Send<StartLongRunningTaskMessage>(tickmessage, "StartLongRunningTaskMessage");
 
 			tickHandler =
-					(BackgroundTicked =>
+					(message =>
 					{
 						try
 						{

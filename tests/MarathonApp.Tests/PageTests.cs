@@ -5,7 +5,7 @@ using Xunit;
 
 namespace MarathonApp.Tests
 {
-    /// <summary>Jobs that need no service: the runner's start page, nutrition, training, the maps.</summary>
+    /// <summary>Pages that need no service: the runner's start page, nutrition, training, the maps.</summary>
     public class PageTests : AppTest
     {
         public PageTests()
